@@ -1,0 +1,9 @@
+namespace EncoderConfiguration
+{
+	enum Result : int
+	{
+		ok , 
+		error	,
+		unknow = -1 
+	}
+}
