@@ -5,14 +5,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
 using System.Data;
-using TORTAVIA.NetView.Utility;
 using TORTAVIA.NetView.Module.Entity;
-using TORTAVIA.NetView.UI.Entity.PropertyBag;
-using TORTAVIA.NetView.Utility.Utility;
-using TORTAVIA.NetView.ProxyInterface;
-using TORTAVIA.NetView.ProxyInterface.Proxy;
-using TORTAVIA.NetView.Utility.Config;
-using TORTAVIA.NetView.Log;
 using EncoderConfiguration;
 using System.Text.RegularExpressions;
 

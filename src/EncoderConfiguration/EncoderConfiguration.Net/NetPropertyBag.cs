@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 
-using TORTAVIA.NetView.Utility;
 using TORTAVIA.NetView.Proxy;
 using TORTAVIA.NetView.Module.Entity;
 using ICSharpCode.Core;

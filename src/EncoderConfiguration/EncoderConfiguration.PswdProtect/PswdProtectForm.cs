@@ -5,8 +5,6 @@ using System.Windows.Forms;
 
 using TORTAVIA.NetView.Proxy;
 using TORTAVIA.NetView.Module.Entity;
-using TORTAVIA.NetView.Module.Service;
-using TORTAVIA.NetView.Utility;
 using TORTAVIA.NetView.UI;
 using ICSharpCode.Core;
 

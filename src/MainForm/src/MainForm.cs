@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using ICSharpCode.Core;
 using TORTAVIA.NetView.AddIn;
-using TORTAVIA.NetView.Module.Common;
 using TORTAVIA.NetView.Module.Entity;
 using TORTAVIA.NetView.Proxy;
 

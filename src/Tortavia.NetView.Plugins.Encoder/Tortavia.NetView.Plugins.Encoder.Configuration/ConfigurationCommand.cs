@@ -5,7 +5,6 @@ using ICSharpCode.Core;
 
 using TORTAVIA.NetView.AddIn;
 using TORTAVIA.NetView.Proxy;
-using TORTAVIA.NetView.Utility;
 using TORTAVIA.NetView.Controls;
 using TORTAVIA.NetView.Module.Entity;
 

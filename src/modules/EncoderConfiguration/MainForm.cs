@@ -12,7 +12,6 @@ using TORTAVIA.NetView.Module;
 using TORTAVIA.NetView.Module.Entity;
 using TORTAVIA.NetView.Proxy;
 using TORTAVIA.NetView.UI;
-using TORTAVIA.NetView.Utility;
 
 namespace EncoderConfiguration
 {

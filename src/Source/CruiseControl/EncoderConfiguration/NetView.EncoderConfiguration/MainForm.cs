@@ -5,25 +5,9 @@ using System.Windows.Forms;
 using TORTAVIA.NetView.UI;
 using TORTAVIA.NetView.Module;
 using TORTAVIA.NetView.Module.Entity;
-using TORTAVIA.NetView.Module.Entity.Layout.PropertyBag;
-using TORTAVIA.NetView.Module.Entity.Layout.PropertyBag.Collection;
-using TORTAVIA.NetView.Module.Entity.Layout.PropertyBag.Event;
-using TORTAVIA.NetView.Module.Entity.Layout.PropertyBag.Operation;
-using TORTAVIA.NetView.Proxy.Client.Encoder;
-using TORTAVIA.NetView.Proxy.Client.Encoder.EventArgs;
-using TORTAVIA.NetView.Proxy.Client.Layout;
 using TORTAVIA.NetView.AddIn;
 using TORTAVIA.NetView.Controls;
-using TORTAVIA.NetView.Utility;
 using ICSharpCode.Core;
-using TORTAVIA.NetView.Common.Entity;
-using TORTAVIA.NetView.Proxy.Client.OM;
-using TORTAVIA.NetView.Module.Agent;
-using TORTAVIA.NetView.Module.Agent.EventArgs;
-using TORTAVIA.NetView.Common.Entity.Operation;
-using TORTAVIA.NetView.Common.Entity.Operation.EventArgs;
-using TORTAVIA.NetView.Common.Entity.Property;
-using TORTAVIA.NetView.Common.Entity.Property.EventArgs;
 
 namespace EncoderConfiguration
 {
