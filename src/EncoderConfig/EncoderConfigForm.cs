@@ -336,6 +336,8 @@ namespace EncoderConfiguration
                 if (this.m_IsClose)
                 {
                     this.m_IsClose = false;
+                    // Mono validates every box of a closing dialog, the FTP server's too, where .NET validates none
+                    this.DialogResult = DialogResult.OK;
                     this.Close();
                 }
 

@@ -401,6 +401,8 @@ namespace EncoderConfiguration
             comboBox.ValueMember = "value";
             comboBox.DisplayMember = "display";
             comboBox.DataSource = data;
+            // Mono fills a bound combo box only when it gets a binding context, which it does not take from a tab page not yet shown
+            comboBox.BindingContext = this.BindingContext;
             comboBox.DropDownStyle = ComboBoxStyle.DropDownList;
 
 
