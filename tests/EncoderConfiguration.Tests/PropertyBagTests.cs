@@ -45,7 +45,7 @@ namespace EncoderConfiguration.Tests
         [Fact]
         public void StartGetFillsEachBagFromTheEncoder()
         {
-            EncoderDevice encoder = Ui.Encoder("1001");
+            EncoderDevice encoder = new EncoderDevice("1001", "a device of its own, with bags of its own");
             BasicInfoPropertyBag basic = Get<BasicInfoPropertyBag>(encoder);
             Assert.Equal(new[] { "1001", "Gate encoder", "gate1001" }, new[] { basic.EncoderID, basic.EncoderName, basic.EncoderPassword });
             IpInfoPropertyBag ip = Get<IpInfoPropertyBag>(encoder);
@@ -79,7 +79,7 @@ namespace EncoderConfiguration.Tests
         [Fact]
         public void SetThenGetGivesTheNewValuesOfThatChannel()
         {
-            EncoderDevice encoder = Ui.Encoder("1002");
+            EncoderDevice encoder = new EncoderDevice("1002", "a device of its own, with bags of its own");
             Run<SerialPortPropertyBag>(encoder, false, bag => { bag.SerialPort = 2; bag.VideoId = 2; });
             Run<SerialPortPropertyBag>(encoder, true, bag => { bag.BaudRate = 57600; bag.Mode = "RS485"; });
             Run<GpinAlarmPropertyBag>(encoder, false, bag => bag.GpinId = 2);
@@ -96,8 +96,8 @@ namespace EncoderConfiguration.Tests
             SerialPortPropertyBag serial = Run<SerialPortPropertyBag>(encoder, false, bag => { bag.SerialPort = 2; bag.VideoId = 2; });
             Assert.Equal(57600, serial.BaudRate);
             Assert.Equal("RS485", serial.Mode);
-            SerialPortPropertyBag other = Run<SerialPortPropertyBag>(encoder, false, bag => { bag.SerialPort = 1; bag.VideoId = 1; });
-            Assert.Equal(9600, other.BaudRate);
+            SerialPortPropertyBag other = Run<SerialPortPropertyBag>(encoder, false, bag => { bag.SerialPort = 2; bag.VideoId = 1; });
+            Assert.Equal(2400, other.BaudRate);
             GpinAlarmPropertyBag gpin = Run<GpinAlarmPropertyBag>(encoder, false, bag => bag.GpinId = 2);
             Assert.Equal(new[] { 0, 1 }, gpin.GpinAlarmRecord);
             Assert.Empty(gpin.GpinAlarmShoot);
@@ -108,7 +108,7 @@ namespace EncoderConfiguration.Tests
         public void UnknownChannelFailsTheOperation()
         {
             PropertyBagOperation<VideoLosePropertyBag> operation = new PropertyBagOperation<VideoLosePropertyBag>();
-            operation.Device = Ui.Encoder("1002");
+            operation.Device = new EncoderDevice("1002", "a device of its own, with bags of its own");
             operation.AsyncPropertyBag = operation.Device.PropertyBags.GetPropertyBag<VideoLosePropertyBag>();
             operation.AsyncPropertyBag.VideoId = 9;
             bool finished = false;
@@ -122,7 +122,7 @@ namespace EncoderConfiguration.Tests
         [Fact]
         public void RetrieveInfoClampsOutOfRangeValues()
         {
-            EncoderDevice encoder = Ui.Encoder("1002");
+            EncoderDevice encoder = new EncoderDevice("1002", "a device of its own, with bags of its own");
             // an encoder that answers values out of range
             NetViewServer.Instance.GetEncoder("1002").Element("IpInfo").Element("parameters").ReplaceWith(
                 XElement.Parse("<parameters><netId>500</netId><controlPort>-3</controlPort><sipPort>70000</sipPort></parameters>"));

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ICSharpCode.Core;
@@ -87,10 +88,21 @@ namespace EncoderConfiguration.Tests
         public static void RunAndUse<TForm>(AbstractMenuCommand command, Action<TForm> action) where TForm : Form
         {
             Exception error = null;
+            Stopwatch watch = Stopwatch.StartNew();
             Timer timer = new Timer();
             timer.Interval = 50;
             timer.Tick += delegate
             {
+                if (watch.ElapsedMilliseconds > 10000)
+                {
+                    timer.Stop();
+                    error = new TimeoutException(typeof(TForm).Name + " did not open");
+                    foreach (Form form in new List<Form>(Application.OpenForms.Cast<Form>()))
+                    {
+                        form.DialogResult = DialogResult.Cancel;
+                    }
+                    return;
+                }
                 foreach (Form form in Application.OpenForms)
                 {
                     if (form is TForm && form.Visible)
@@ -104,7 +116,8 @@ namespace EncoderConfiguration.Tests
                         {
                             error = ex;
                         }
-                        form.Close();
+                        // a dialog result closes a dialog on Mono even where its boxes do not validate
+                        form.DialogResult = DialogResult.Cancel;
                         return;
                     }
                 }

@@ -1,0 +1,158 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using TORTAVIA.NetView.Server;
+using Xunit;
+
+namespace EncoderConfiguration.Tests
+{
+    public class MainFormTests
+    {
+        public MainFormTests()
+        {
+            Ui.Init();
+        }
+
+        private static void Configure(string encoderId, Action<MainForm> action)
+        {
+            ConfigurationCommand command = new ConfigurationCommand();
+            command.Owner = Ui.DeviceList(Ui.Encoder(encoderId));
+            Ui.RunAndUse<MainForm>(command, action);
+        }
+
+        private static T Control<T>(MainForm form, string name) where T : Control
+        {
+            return Ui.Get<T>(form, name);
+        }
+
+        private static string Stored(string encoderId, string configuration, string name)
+        {
+            return NetViewServer.Instance.GetEncoder(encoderId).Element(configuration).Element("parameters").Element(name).Value;
+        }
+
+        [Fact]
+        public void OpensWithTheValuesReadOnEveryTab()
+        {
+            Configure("1001", delegate(MainForm form)
+            {
+                Assert.Equal("Gate encoder", Control<TextBox>(form, "tbPUName").Text);
+                Assert.Equal("192.168.1.101", Control<TextBox>(form, "tbIpAddress").Text);
+                Assert.Equal(8002m, Control<NumericUpDown>(form, "nudHeartBeatServerPort").Value);
+                Assert.Equal("9600", Control<ComboBox>(form, "cbBaudRate").Text);
+                Assert.Equal("PELCO-D", Control<ComboBox>(form, "cbDecoderType").Text);
+                Assert.Equal(90m, Control<NumericUpDown>(form, "nudDiskFullHighThreshold").Value);
+                DataGridView records = Control<DataGridView>(form, "dgvAlarmRecord");
+                Assert.Equal(4, records.Rows.Count);
+                Assert.Equal("3: Garage", records.Rows[2].Cells[0].Value);
+                Assert.Equal(Translation.Seconds15, records.Rows[2].Cells[1].Value);
+                Assert.Equal(8, Ui.Get<ComboBox>(form, "cbAlarmPreRecordTime").Items.Count);
+                DataGridView outputs = Control<DataGridView>(form, "dgvAlarmOutputActivatedTimes");
+                Assert.Equal(Translation.CloseManually, outputs.Rows[2].Cells[2].Value);
+                Assert.Equal(4, Control<ComboBox>(form, "cbGpinId").Items.Count);
+                Assert.Equal("1: Door", Control<ComboBox>(form, "cbGpinId").Text);
+                Assert.True(Control<CheckBox>(form, "checkBoxGpinAlarmDO1").Checked);
+                Assert.True(Control<CheckBox>(form, "checkBoxVideoLoseDO4").Checked);
+                Assert.Equal("4" + Translation.NoConfig, Control<CheckBox>(form, "checkBoxGpinAlarmRecord4").Text);
+            });
+        }
+
+        [Fact]
+        public void OkWritesEveryTabBackAndCloses()
+        {
+            DialogResult result = DialogResult.None;
+            Configure("1002", delegate(MainForm form)
+            {
+                Control<TextBox>(form, "tbPUName").Text = "Lobby west";
+                Control<NumericUpDown>(form, "nudHeartBeatPeriod").Value = 45;
+                Control<ComboBox>(form, "cbBaudRate").SelectedIndex = 13;
+                Control<NumericUpDown>(form, "nudShootTimes").Value = 7;
+                Control<DataGridView>(form, "dgvAlarmOutputActivatedTimes").Rows[1].Cells[1].Value = "0700-1900";
+                Control<CheckBox>(form, "checkBoxGpinAlarmDO2").Checked = true;
+                Control<TextBox>(form, "tbGateway").Text = "10.0.0.1";
+                Control<Button>(form, "btnOk").PerformClick();
+                result = form.DialogResult;
+            });
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Empty(Ui.Messages);
+            Assert.Equal("Lobby west", Stored("1002", "BasicInfo", "puName"));
+            Assert.Equal("45", Stored("1002", "NetManageServer", "heartBeatPeriod"));
+            Assert.Equal("115200", Stored("1002", "SerialPort", "baudRate"));
+            XElement alarm = NetViewServer.Instance.GetEncoder("1002").Element("AlarmBasic").Element("parameters");
+            Assert.Equal("7", alarm.Element("shootTimes").Value);
+            Assert.Equal("0700-1900", alarm.Elements("alarmOutputActivatedTimes").ElementAt(1).Element("activatedTimes").Value);
+            Assert.Contains(NetViewServer.Instance.GetEncoder("1002").Element("GpinAlarm").Descendants("alarmOutput"), e => e.Value == "2");
+            Assert.Equal("10.0.0.1", Stored("1002", "IpInfo", "gateway"));
+        }
+
+        [Fact]
+        public void ChoosingAnotherChannelRereadsIt()
+        {
+            Configure("1001", delegate(MainForm form)
+            {
+                Control<ComboBox>(form, "cbSerialPort").SelectedIndex = 1;
+                Assert.Equal("2400", Control<ComboBox>(form, "cbBaudRate").Text);
+                Assert.False(Control<ComboBox>(form, "cbDecoderType").Enabled);
+
+                Control<ComboBox>(form, "cbGpinId").SelectedIndex = 2;
+                Assert.True(Control<CheckBox>(form, "checkBoxGpinAlarmDO3").Checked);
+                Assert.False(Control<CheckBox>(form, "checkBoxGpinAlarmDO1").Checked);
+
+                Control<RadioButton>(form, "rbVideoLose").Checked = true;
+                Control<ComboBox>(form, "cbVideoLoseVideoId").SelectedIndex = 1;
+                Assert.False(Control<CheckBox>(form, "checkBoxVideoLoseAlarmEnabled").Checked);
+
+                // the encoder's bags keep the channel last read: back to the first ones
+                Control<ComboBox>(form, "cbSerialPort").SelectedIndex = 0;
+                Control<ComboBox>(form, "cbGpinId").SelectedIndex = 0;
+                Control<ComboBox>(form, "cbVideoLoseVideoId").SelectedIndex = 0;
+                Assert.Equal("9600", Control<ComboBox>(form, "cbBaudRate").Text);
+            });
+        }
+
+        [Fact]
+        public void BadIpAddressAndDeployTimeAreRefusedWithTheirMessage()
+        {
+            Configure("1001", delegate(MainForm form)
+            {
+                TextBox ip = Control<TextBox>(form, "tbIpAddress");
+                ErrorProvider errors = Ui.Get<ErrorProvider>(form, "errorProvider");
+                foreach (string[] bad in new[] { new[] { "1.2.3", Translation.ErrorInIPLength }, new[] { "1.2.3.4.5", Translation.ErrorInIPConstructor }, new[] { "10.0.300.1", Translation.ErrorInIPIntRange }, new[] { "10-0-0-100", Translation.ErrorInIPSeparator } })
+                {
+                    ip.Text = bad[0];
+                    form.ValidateChildren();
+                    Assert.Equal(bad[1], errors.GetError(ip));
+                }
+                ip.Text = "10.0.0.100";
+                form.ValidateChildren();
+                Assert.Equal(string.Empty, errors.GetError(ip));
+
+                DataGridView grid = Control<DataGridView>(form, "dgvAlarmOutputActivatedTimes");
+                foreach (string[] deploy in new[] { new[] { "0800-18000", Translation.ErrorInDeployTimeLength }, new[] { "0800+1800", Translation.ErrorInDeployTimeSeparator }, new[] { "1800-0800", Translation.ErrorInDeployTimePeriod }, new[] { "08x0-1800", Translation.ErrorInDeployTimeBeginMin }, new[] { "0800-1830", string.Empty } })
+                {
+                    DataGridViewCellValidatingEventArgs e = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs),
+                        BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { 1, 0, deploy[0] }, null);
+                    Ui.Call(form, "dgvAlarmOutputActivatedTimes_CellValidating", grid, e);
+                    Assert.Equal(deploy[1], grid.Rows[0].ErrorText);
+                    Assert.Equal(deploy[1] != string.Empty, e.Cancel);
+                }
+            });
+        }
+
+        [Fact]
+        public void RebootAndRestartAskThenRestartTheEncoder()
+        {
+            XElement encoder = NetViewServer.Instance.GetEncoder("1002");
+            int before = (int?)encoder.Attribute("restarts") ?? 0;
+            Configure("1002", delegate(MainForm form)
+            {
+                Control<Button>(form, "btnReboot").PerformClick();
+                Control<TabControl>(form, "tcConfiguration").SelectedIndex = 3;
+                Control<Button>(form, "btnRestart").PerformClick();
+            });
+            Assert.Equal(new[] { Translation.AskReboot, Translation.AskReboot }, Ui.Messages);
+            Assert.Equal(before + 2, (int)encoder.Attribute("restarts"));
+        }
+    }
+}
