@@ -10,9 +10,7 @@ namespace TORTAVIA.NetView.Controls
     {
         public enum StylePresets
         {
-            MacOSX,
             Firefox,
-            IE7,
             Custom
         }
 

@@ -196,18 +196,9 @@ namespace EncoderConfiguration
             }
             fs.Flags = m.Groups["flags"].Value;
             fs.Owner = m.Groups["owner"].Value;
-            fs.IsDirectory = fs.Flags[0] == 'd' || fs.Flags[0] == 'D';
+            fs.IsDirectory = fs.Flags[0] == 'd';
             fs.CreateTime = Regex.Replace(m.Groups["time"].Value, @"\s+", " ");
-            string name = m.Groups["name"].Value;
-            if (fs.Flags[0] == 'l')
-            {
-                int arrow = name.IndexOf(" -> ");
-                if (arrow > 0)
-                {
-                    name = name.Substring(0, arrow);
-                }
-            }
-            fs.Name = name;
+            fs.Name = m.Groups["name"].Value;
             return true;
         }
 
