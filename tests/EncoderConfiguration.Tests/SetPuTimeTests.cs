@@ -19,7 +19,6 @@ namespace EncoderConfiguration.Tests
             SetPuTime command = new SetPuTime();
             command.Owner = Ui.DeviceList(Ui.Encoder("1002"));
             command.Run();
-            Assert.Equal(new string[0], Ui.Messages);
             Assert.NotNull(NetViewServer.Instance.GetEncoder("1002").Attribute("clock"));
             Assert.Empty(Ui.Messages);
         }
