@@ -22,11 +22,6 @@ namespace EncoderConfiguration.Tests
             Ui.RunAndUse<MainForm>(command, action);
         }
 
-        private static T Control<T>(MainForm form, string name) where T : Control
-        {
-            return Ui.Get<T>(form, name);
-        }
-
         private static string Stored(string encoderId, string configuration, string name)
         {
             return NetViewServer.Instance.GetEncoder(encoderId).Element(configuration).Element("parameters").Element(name).Value;
@@ -37,24 +32,24 @@ namespace EncoderConfiguration.Tests
         {
             Configure("1001", delegate(MainForm form)
             {
-                Assert.Equal("Gate encoder", Control<TextBox>(form, "tbPUName").Text);
-                Assert.Equal("192.168.1.101", Control<TextBox>(form, "tbIpAddress").Text);
-                Assert.Equal(8002m, Control<NumericUpDown>(form, "nudHeartBeatServerPort").Value);
-                Assert.Equal("9600", Control<ComboBox>(form, "cbBaudRate").Text);
-                Assert.Equal("PELCO-D", Control<ComboBox>(form, "cbDecoderType").Text);
-                Assert.Equal(90m, Control<NumericUpDown>(form, "nudDiskFullHighThreshold").Value);
-                DataGridView records = Control<DataGridView>(form, "dgvAlarmRecord");
+                Assert.Equal("Gate encoder", Ui.Get<TextBox>(form, "tbPUName").Text);
+                Assert.Equal("192.168.1.101", Ui.Get<TextBox>(form, "tbIpAddress").Text);
+                Assert.Equal(8002m, Ui.Get<NumericUpDown>(form, "nudHeartBeatServerPort").Value);
+                Assert.Equal("9600", Ui.Get<ComboBox>(form, "cbBaudRate").Text);
+                Assert.Equal("PELCO-D", Ui.Get<ComboBox>(form, "cbDecoderType").Text);
+                Assert.Equal(90m, Ui.Get<NumericUpDown>(form, "nudDiskFullHighThreshold").Value);
+                DataGridView records = Ui.Get<DataGridView>(form, "dgvAlarmRecord");
                 Assert.Equal(4, records.Rows.Count);
                 Assert.Equal("3: Garage", records.Rows[2].Cells[0].Value);
                 Assert.Equal(Translation.Seconds15, records.Rows[2].Cells[1].Value);
                 Assert.Equal(8, Ui.Get<ComboBox>(form, "cbAlarmPreRecordTime").Items.Count);
-                DataGridView outputs = Control<DataGridView>(form, "dgvAlarmOutputActivatedTimes");
+                DataGridView outputs = Ui.Get<DataGridView>(form, "dgvAlarmOutputActivatedTimes");
                 Assert.Equal(Translation.CloseManually, outputs.Rows[2].Cells[2].Value);
-                Assert.Equal(4, Control<ComboBox>(form, "cbGpinId").Items.Count);
-                Assert.Equal("1: Door", Control<ComboBox>(form, "cbGpinId").Text);
-                Assert.True(Control<CheckBox>(form, "checkBoxGpinAlarmDO1").Checked);
-                Assert.True(Control<CheckBox>(form, "checkBoxVideoLoseDO4").Checked);
-                Assert.Equal("4" + Translation.NoConfig, Control<CheckBox>(form, "checkBoxGpinAlarmRecord4").Text);
+                Assert.Equal(4, Ui.Get<ComboBox>(form, "cbGpinId").Items.Count);
+                Assert.Equal("1: Door", Ui.Get<ComboBox>(form, "cbGpinId").Text);
+                Assert.True(Ui.Get<CheckBox>(form, "checkBoxGpinAlarmDO1").Checked);
+                Assert.True(Ui.Get<CheckBox>(form, "checkBoxVideoLoseDO4").Checked);
+                Assert.Equal("4" + Translation.NoConfig, Ui.Get<CheckBox>(form, "checkBoxGpinAlarmRecord4").Text);
             });
         }
 
@@ -64,14 +59,14 @@ namespace EncoderConfiguration.Tests
             DialogResult result = DialogResult.None;
             Configure("1002", delegate(MainForm form)
             {
-                Control<TextBox>(form, "tbPUName").Text = "Lobby west";
-                Control<NumericUpDown>(form, "nudHeartBeatPeriod").Value = 45;
-                Control<ComboBox>(form, "cbBaudRate").SelectedIndex = 13;
-                Control<NumericUpDown>(form, "nudShootTimes").Value = 7;
-                Control<DataGridView>(form, "dgvAlarmOutputActivatedTimes").Rows[1].Cells[1].Value = "0700-1900";
-                Control<CheckBox>(form, "checkBoxGpinAlarmDO2").Checked = true;
-                Control<TextBox>(form, "tbGateway").Text = "10.0.0.1";
-                Control<Button>(form, "btnOk").PerformClick();
+                Ui.Get<TextBox>(form, "tbPUName").Text = "Lobby west";
+                Ui.Get<NumericUpDown>(form, "nudHeartBeatPeriod").Value = 45;
+                Ui.Get<ComboBox>(form, "cbBaudRate").SelectedIndex = 13;
+                Ui.Get<NumericUpDown>(form, "nudShootTimes").Value = 7;
+                Ui.Get<DataGridView>(form, "dgvAlarmOutputActivatedTimes").Rows[1].Cells[1].Value = "0700-1900";
+                Ui.Get<CheckBox>(form, "checkBoxGpinAlarmDO2").Checked = true;
+                Ui.Get<TextBox>(form, "tbGateway").Text = "10.0.0.1";
+                Ui.Get<Button>(form, "btnOk").PerformClick();
                 result = form.DialogResult;
             });
             Assert.Equal(DialogResult.OK, result);
@@ -91,23 +86,23 @@ namespace EncoderConfiguration.Tests
         {
             Configure("1001", delegate(MainForm form)
             {
-                Control<ComboBox>(form, "cbSerialPort").SelectedIndex = 1;
-                Assert.Equal("2400", Control<ComboBox>(form, "cbBaudRate").Text);
-                Assert.False(Control<ComboBox>(form, "cbDecoderType").Enabled);
+                Ui.Get<ComboBox>(form, "cbSerialPort").SelectedIndex = 1;
+                Assert.Equal("2400", Ui.Get<ComboBox>(form, "cbBaudRate").Text);
+                Assert.False(Ui.Get<ComboBox>(form, "cbDecoderType").Enabled);
 
-                Control<ComboBox>(form, "cbGpinId").SelectedIndex = 2;
-                Assert.True(Control<CheckBox>(form, "checkBoxGpinAlarmDO3").Checked);
-                Assert.False(Control<CheckBox>(form, "checkBoxGpinAlarmDO1").Checked);
+                Ui.Get<ComboBox>(form, "cbGpinId").SelectedIndex = 2;
+                Assert.True(Ui.Get<CheckBox>(form, "checkBoxGpinAlarmDO3").Checked);
+                Assert.False(Ui.Get<CheckBox>(form, "checkBoxGpinAlarmDO1").Checked);
 
-                Control<RadioButton>(form, "rbVideoLose").Checked = true;
-                Control<ComboBox>(form, "cbVideoLoseVideoId").SelectedIndex = 1;
-                Assert.False(Control<CheckBox>(form, "checkBoxVideoLoseAlarmEnabled").Checked);
+                Ui.Get<RadioButton>(form, "rbVideoLose").Checked = true;
+                Ui.Get<ComboBox>(form, "cbVideoLoseVideoId").SelectedIndex = 1;
+                Assert.False(Ui.Get<CheckBox>(form, "checkBoxVideoLoseAlarmEnabled").Checked);
 
                 // the encoder's bags keep the channel last read: back to the first ones
-                Control<ComboBox>(form, "cbSerialPort").SelectedIndex = 0;
-                Control<ComboBox>(form, "cbGpinId").SelectedIndex = 0;
-                Control<ComboBox>(form, "cbVideoLoseVideoId").SelectedIndex = 0;
-                Assert.Equal("9600", Control<ComboBox>(form, "cbBaudRate").Text);
+                Ui.Get<ComboBox>(form, "cbSerialPort").SelectedIndex = 0;
+                Ui.Get<ComboBox>(form, "cbGpinId").SelectedIndex = 0;
+                Ui.Get<ComboBox>(form, "cbVideoLoseVideoId").SelectedIndex = 0;
+                Assert.Equal("9600", Ui.Get<ComboBox>(form, "cbBaudRate").Text);
             });
         }
 
@@ -116,7 +111,7 @@ namespace EncoderConfiguration.Tests
         {
             Configure("1001", delegate(MainForm form)
             {
-                TextBox ip = Control<TextBox>(form, "tbIpAddress");
+                TextBox ip = Ui.Get<TextBox>(form, "tbIpAddress");
                 ErrorProvider errors = Ui.Get<ErrorProvider>(form, "errorProvider");
                 foreach (string[] bad in new[] { new[] { "1.2.3", Translation.ErrorInIPLength }, new[] { "1.2.3.4.5", Translation.ErrorInIPConstructor }, new[] { "10.0.300.1", Translation.ErrorInIPIntRange }, new[] { "10-0-0-100", Translation.ErrorInIPSeparator } })
                 {
@@ -128,7 +123,7 @@ namespace EncoderConfiguration.Tests
                 form.ValidateChildren();
                 Assert.Equal(string.Empty, errors.GetError(ip));
 
-                DataGridView grid = Control<DataGridView>(form, "dgvAlarmOutputActivatedTimes");
+                DataGridView grid = Ui.Get<DataGridView>(form, "dgvAlarmOutputActivatedTimes");
                 foreach (string[] deploy in new[] { new[] { "0800-18000", Translation.ErrorInDeployTimeLength }, new[] { "0800+1800", Translation.ErrorInDeployTimeSeparator }, new[] { "1800-0800", Translation.ErrorInDeployTimePeriod }, new[] { "08x0-1800", Translation.ErrorInDeployTimeBeginMin }, new[] { "0800-1830", string.Empty } })
                 {
                     DataGridViewCellValidatingEventArgs e = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs),
@@ -147,9 +142,9 @@ namespace EncoderConfiguration.Tests
             int before = (int?)encoder.Attribute("restarts") ?? 0;
             Configure("1002", delegate(MainForm form)
             {
-                Control<Button>(form, "btnReboot").PerformClick();
-                Control<TabControl>(form, "tcConfiguration").SelectedIndex = 3;
-                Control<Button>(form, "btnRestart").PerformClick();
+                Ui.Get<Button>(form, "btnReboot").PerformClick();
+                Ui.Get<TabControl>(form, "tcConfiguration").SelectedIndex = 3;
+                Ui.Get<Button>(form, "btnRestart").PerformClick();
             });
             Assert.Equal(new[] { Translation.AskReboot, Translation.AskReboot }, Ui.Messages);
             Assert.Equal(before + 2, (int)encoder.Attribute("restarts"));
