@@ -105,6 +105,28 @@ namespace EncoderConfiguration.Tests
         }
 
         [Fact]
+        public void AlarmOutputsAreReadWhenTheEncoderHasNoAlarmRecords()
+        {
+            EncoderDevice encoder = new EncoderDevice("1002", "a device of its own, with bags of its own");
+            Assert.NotEmpty(Get<AlarmPropertyBag>(encoder).AlarmRecord);
+            XElement parameters = NetViewServer.Instance.GetEncoder("1002").Element("AlarmBasic").Element("parameters");
+            XElement saved = new XElement(parameters);
+            try
+            {
+                // the encoder now answers its alarm outputs but no alarm records
+                parameters.Elements("alarmRecord").Remove();
+                parameters.Element("alarmOutputActivatedTimes").SetElementValue("alarmOutputTime", 60);
+                AlarmPropertyBag alarm = Get<AlarmPropertyBag>(encoder);
+                Assert.Empty(alarm.AlarmRecord);
+                Assert.Equal(60, alarm.AlarmOutputActivatedTimes[0].AlarmOutputTime);
+            }
+            finally
+            {
+                parameters.ReplaceWith(saved);
+            }
+        }
+
+        [Fact]
         public void UnknownChannelFailsTheOperation()
         {
             PropertyBagOperation<VideoLosePropertyBag> operation = new PropertyBagOperation<VideoLosePropertyBag>();

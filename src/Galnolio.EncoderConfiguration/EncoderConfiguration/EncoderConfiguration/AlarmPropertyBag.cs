@@ -240,13 +240,8 @@ namespace EncoderConfiguration
             }
 
             dt = ds.Tables["alarmRecord"];
-            if (dt == null)
-            {
-                return;
-            }
-            
             m_AlarmRecord.Clear();
-            for (int i = 0; i < dt.Rows.Count; i++)
+            for (int i = 0; dt != null && i < dt.Rows.Count; i++)
             {
                 try
                 {
@@ -267,12 +262,12 @@ namespace EncoderConfiguration
             }
 
             dt = ds.Tables["alarmOutputActivatedTimes"];
+            m_AlarmOutputActivatedTimes.Clear();
             if (dt == null)
             {
                 return;
             }
             
-            m_AlarmOutputActivatedTimes.Clear();
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 try
