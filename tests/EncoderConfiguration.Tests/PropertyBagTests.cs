@@ -127,6 +127,16 @@ namespace EncoderConfiguration.Tests
         }
 
         [Fact]
+        public void UpgradeSentAgainKeepsItsTimeOutInSeconds()
+        {
+            EncoderDevice encoder = new EncoderDevice("1002", "a device of its own, with bags of its own");
+            UpdatePropertyBag update = Run<UpdatePropertyBag>(encoder, true, bag => { bag.FileUrl = "user:pass@127.0.0.1:21/pu_1.bin"; bag.TimeOut = 30; });
+            Run<UpdatePropertyBag>(encoder, true, null);
+            Assert.Equal(30, update.TimeOut);
+            Assert.Equal("30000", NetViewServer.Instance.GetEncoder("1002").Element("upgrade").Element("timeOut").Value);
+        }
+
+        [Fact]
         public void UnknownChannelFailsTheOperation()
         {
             PropertyBagOperation<VideoLosePropertyBag> operation = new PropertyBagOperation<VideoLosePropertyBag>();

@@ -40,8 +40,7 @@ namespace EncoderConfiguration
             ProtocolNode node2 = node.CreateNode("fileUrl");
             node2.Value = m_FileUrl;
             node2 = node.CreateNode("timeOut");
-            m_TimeOut *= 1000;
-            node2.Value = m_TimeOut.ToString();
+            node2.Value = (m_TimeOut * 1000).ToString();
             return builder.GetXML();
         }
 
