@@ -62,7 +62,7 @@ namespace EncoderConfiguration
         /// </summary>
         private PropertyBagOperation<UpdatePropertyBag> m_UpdateOperation;
 
-        private MainForm f;
+        private MainForm m_MainForm;
         
         static ConfigurationCommand()
         {
@@ -72,17 +72,17 @@ namespace EncoderConfiguration
         //开始请求数据逻辑
         protected override void InternalRun()
        {
-            ListView view1=this.Owner as ListView;
-            if(view1!= null && view1.SelectedItems.Count >0 && view1.SelectedItems[0]!= null &&  view1.SelectedItems[0].Tag is EncoderDevice)
+            ListView listView=this.Owner as ListView;
+            if(listView!= null && listView.SelectedItems.Count >0 && listView.SelectedItems[0]!= null &&  listView.SelectedItems[0].Tag is EncoderDevice)
             {
-                m_Encoder =(EncoderDevice) view1.SelectedItems[0].Tag;
+                m_Encoder =(EncoderDevice) listView.SelectedItems[0].Tag;
                 
                 if(m_Encoder != null)
                 {
                     try
                     {
                         //开始请求数据
-                        f = null;
+                        m_MainForm = null;
                         m_BasicInfoOperation = new PropertyBagOperation<BasicInfoPropertyBag>();
                         m_BasicInfoOperation.Device = m_Encoder;
                         m_BasicInfoOperation.Finished += new EventHandler(BasicInfoOperation_Finished);
@@ -93,9 +93,9 @@ namespace EncoderConfiguration
                         WaitingForm.Instance.AddStepInfo(new StepInfo(StepState.Loading, Translation.GetBasicInfo, Translation.Operating));
                         WaitingForm.Instance.ShowDetails = true;
                         WaitingForm.Instance.ShowDialog();
-                        if (f != null)
+                        if (m_MainForm != null)
                         {
-                            f.ShowDialog();
+                            m_MainForm.ShowDialog();
                         }
                     }
                     catch(Exception ex)
@@ -444,17 +444,17 @@ namespace EncoderConfiguration
                     WaitingForm.Instance.AddStepInfo(new StepInfo(StepState.Loading, Translation.OpenForm, Translation.Operating));
                     Application.DoEvents();//此处由于数据量的增大，需要给界面刷新有一定的时间，刷新界面
 
-                    f = new MainForm();
-                    f.Encoder = m_Encoder;
-                    f.BasicInfoOperation = m_BasicInfoOperation;
-                    f.IpInfoOperation = m_IpInfoOperation;
-                    f.NetOperation = m_NetOperation;
-                    f.SerialPortOperation = m_SerialPortOperation;
-                    f.AlarmOperation = m_AlarmOperation;
-                    f.InOutOperation = m_InOutOperation;
-                    f.VideoLoseOperation = m_VideoLoseOperation;
-                    f.GpinAlarmOperation = m_GpinAlarmOperation;
-                    f.UpdateOperation = m_UpdateOperation;
+                    m_MainForm = new MainForm();
+                    m_MainForm.Encoder = m_Encoder;
+                    m_MainForm.BasicInfoOperation = m_BasicInfoOperation;
+                    m_MainForm.IpInfoOperation = m_IpInfoOperation;
+                    m_MainForm.NetOperation = m_NetOperation;
+                    m_MainForm.SerialPortOperation = m_SerialPortOperation;
+                    m_MainForm.AlarmOperation = m_AlarmOperation;
+                    m_MainForm.InOutOperation = m_InOutOperation;
+                    m_MainForm.VideoLoseOperation = m_VideoLoseOperation;
+                    m_MainForm.GpinAlarmOperation = m_GpinAlarmOperation;
+                    m_MainForm.UpdateOperation = m_UpdateOperation;
                     
                     WaitingForm.Instance.AddStepInfo(new StepInfo(StepState.Loading, Translation.OpenForm, Translation.Successful));
                     Application.DoEvents();//此处由于数据量的增大，需要给界面刷新有一定的时间，刷新界面

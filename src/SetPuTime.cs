@@ -25,8 +25,8 @@ namespace EncoderConfiguration
                     + "</Message>";
 
             ListView lv = this.Owner as ListView;
-            TORTAVIA.NetView.Module.IIDName pu_objeect = lv.SelectedItems[0].Tag as TORTAVIA.NetView.Module.IIDName;
-            handler = DataService.Proxy.AsyncProcess(pu_objeect.ID, strSendInfo, this, AsyncProcessCompleted);
+            TORTAVIA.NetView.Module.IIDName puObject = lv.SelectedItems[0].Tag as TORTAVIA.NetView.Module.IIDName;
+            handler = DataService.Proxy.AsyncProcess(puObject.ID, strSendInfo, this, AsyncProcessCompleted);
 
             WaitingForm.Instance.Cancelled += Instance_Cancelled;
             WaitingForm.Instance.Title = Translation.UpdateTime;
