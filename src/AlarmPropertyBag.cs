@@ -50,48 +50,48 @@ namespace EncoderConfiguration
             ProtocolBuilder builder = new ProtocolBuilder("SetPuAlarmBasic");
             ProtocolNode node = builder.CreateNode("parameters");
             //連接斷開
-            ProtocolNode node2 = node.CreateNode("connectionDetectionEnabled");
-            node2.Value = m_ConnectionDetectionEnabled;
+            ProtocolNode nodeConfiguration = node.CreateNode("connectionDetectionEnabled");
+            nodeConfiguration.Value = m_ConnectionDetectionEnabled;
             //磁盤滿
-            node2 = node.CreateNode("diskFullAlarmEnabled");
-            node2.Value = m_DiskFullAlarmEnabled;
-            node2 = node.CreateNode("diskFullHighThreshold");
-            node2.Value = m_DiskFullHighThreshold.ToString();
-            node2 = node.CreateNode("diskFullLowThreshold");
-            node2.Value = m_DiskFullLowThreshold.ToString();
+            nodeConfiguration = node.CreateNode("diskFullAlarmEnabled");
+            nodeConfiguration.Value = m_DiskFullAlarmEnabled;
+            nodeConfiguration = node.CreateNode("diskFullHighThreshold");
+            nodeConfiguration.Value = m_DiskFullHighThreshold.ToString();
+            nodeConfiguration = node.CreateNode("diskFullLowThreshold");
+            nodeConfiguration.Value = m_DiskFullLowThreshold.ToString();
             //磁盤壞
-            node2 = node.CreateNode("diskErrorAlarmEnabled");
-            node2.Value = m_DiskErrorAlarmEnabled;
+            nodeConfiguration = node.CreateNode("diskErrorAlarmEnabled");
+            nodeConfiguration.Value = m_DiskErrorAlarmEnabled;
 
            //聯動操作
             //抓拍
-            node2 = node.CreateNode("photoResolution");
-            node2.Value = m_PhotoResolution.ToString();
-            node2 = node.CreateNode("photoQuality");
-            node2.Value = m_PhotoQuality.ToString();
-            node2 = node.CreateNode("shootTimes");
-            node2.Value = m_ShootTimes.ToString();
+            nodeConfiguration = node.CreateNode("photoResolution");
+            nodeConfiguration.Value = m_PhotoResolution.ToString();
+            nodeConfiguration = node.CreateNode("photoQuality");
+            nodeConfiguration.Value = m_PhotoQuality.ToString();
+            nodeConfiguration = node.CreateNode("shootTimes");
+            nodeConfiguration.Value = m_ShootTimes.ToString();
             //錄像
             for (int i = 0; i < m_AlarmRecord.Count; i++ )
             {   
-                ProtocolNode node1 = node.CreateNode("alarmRecord");
-                node2 = node1.CreateNode("videoId");
-                node2.Value = m_AlarmRecord[i].VideoId.ToString();
-                node2 = node1.CreateNode("alarmPreRecordTime");
-                node2.Value = m_AlarmRecord[i].AlarmPreRecordTime.ToString();
-                node2 = node1.CreateNode("alarmRecordTime");
-                node2.Value = m_AlarmRecord[i].AlarmRecordTime.ToString();
+                ProtocolNode recordNode = node.CreateNode("alarmRecord");
+                nodeConfiguration = recordNode.CreateNode("videoId");
+                nodeConfiguration.Value = m_AlarmRecord[i].VideoId.ToString();
+                nodeConfiguration = recordNode.CreateNode("alarmPreRecordTime");
+                nodeConfiguration.Value = m_AlarmRecord[i].AlarmPreRecordTime.ToString();
+                nodeConfiguration = recordNode.CreateNode("alarmRecordTime");
+                nodeConfiguration.Value = m_AlarmRecord[i].AlarmRecordTime.ToString();
             }
             //輸出控制
             for (int i = 0; i < m_AlarmOutputActivatedTimes.Count; i++)
             {
-                ProtocolNode node1 = node.CreateNode("alarmOutputActivatedTimes");
-                node2 = node1.CreateNode("alarmOutput");
-                node2.Value = m_AlarmOutputActivatedTimes[i].AlarmOutput.ToString();
-                node2 = node1.CreateNode("activatedTimes");
-                node2.Value = m_AlarmOutputActivatedTimes[i].ActivatedTimes;
-                node2 = node1.CreateNode("alarmOutputTime");
-                node2.Value = m_AlarmOutputActivatedTimes[i].AlarmOutputTime.ToString();
+                ProtocolNode outputNode = node.CreateNode("alarmOutputActivatedTimes");
+                nodeConfiguration = outputNode.CreateNode("alarmOutput");
+                nodeConfiguration.Value = m_AlarmOutputActivatedTimes[i].AlarmOutput.ToString();
+                nodeConfiguration = outputNode.CreateNode("activatedTimes");
+                nodeConfiguration.Value = m_AlarmOutputActivatedTimes[i].ActivatedTimes;
+                nodeConfiguration = outputNode.CreateNode("alarmOutputTime");
+                nodeConfiguration.Value = m_AlarmOutputActivatedTimes[i].AlarmOutputTime.ToString();
             }
 
             return builder.GetXML();

@@ -205,14 +205,14 @@ namespace EncoderConfiguration
         /// <summary>
         /// Async Call Back
         /// </summary>
-        public virtual void AsyncCallBack(object sender, AsyncProcessCompletedEventArgs ex)
+        public virtual void AsyncCallBack(object sender, AsyncProcessCompletedEventArgs e)
         {
             LoggingService.Debug("Enter Async CallBack, Thread: " + Thread.CurrentThread.GetHashCode().ToString());
             asyncHandler = 0;
-            if (ex.Error == null)
+            if (e.Error == null)
             {
                 ds = new System.Data.DataSet();
-                StringReader sr = new StringReader(ex.Protocol);
+                StringReader sr = new StringReader(e.Protocol);
                 ds.ReadXml(sr);
                 if (!m_IsCanceled)
                 {
@@ -233,7 +233,7 @@ namespace EncoderConfiguration
             else
             {
                 LoggingService.Debug("Execute Async CallBack(Error is not null), Thread: " + Thread.CurrentThread.GetHashCode().ToString());
-                OnAsyncCompleted(new AsyncCompletedEventArgs(false, ex.Error.Message));
+                OnAsyncCompleted(new AsyncCompletedEventArgs(false, e.Error.Message));
             }
         }
     }

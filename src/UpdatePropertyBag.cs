@@ -37,10 +37,10 @@ namespace EncoderConfiguration
         {
             ProtocolBuilder builder = new ProtocolBuilder("PU_Upgrade");
             ProtocolNode node = builder.CreateNode("parameters");
-            ProtocolNode node2 = node.CreateNode("fileUrl");
-            node2.Value = m_FileUrl;
-            node2 = node.CreateNode("timeOut");
-            node2.Value = (m_TimeOut * 1000).ToString();
+            ProtocolNode nodeConfiguration = node.CreateNode("fileUrl");
+            nodeConfiguration.Value = m_FileUrl;
+            nodeConfiguration = node.CreateNode("timeOut");
+            nodeConfiguration.Value = (m_TimeOut * 1000).ToString();
             return builder.GetXML();
         }
 

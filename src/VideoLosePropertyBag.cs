@@ -35,12 +35,12 @@ namespace EncoderConfiguration
         {
             ProtocolBuilder builder = new ProtocolBuilder("GetPuVideoLose");
             ProtocolNode node = builder.CreateNode("parameters");
-            ProtocolNode node1 = node.CreateNode("videoLose");
-            ProtocolNode node2 = node1.CreateNode("videoId");
+            ProtocolNode videoLoseNode = node.CreateNode("videoLose");
+            ProtocolNode nodeConfiguration = videoLoseNode.CreateNode("videoId");
             if (m_VideoId == 0)
-                node2.Value = "1";
+                nodeConfiguration.Value = "1";
             else
-                node2.Value = m_VideoId.ToString();
+                nodeConfiguration.Value = m_VideoId.ToString();
             return builder.GetXML();
         }
 
@@ -48,19 +48,19 @@ namespace EncoderConfiguration
         {
             ProtocolBuilder builder = new ProtocolBuilder("SetPuVideoLose");
             ProtocolNode node = builder.CreateNode("parameters");
-            ProtocolNode node1 = node.CreateNode("videoLose");
-            ProtocolNode node2 = node1.CreateNode("videoId");
-            node2.Value = m_VideoId.ToString();
-            node2 = node1.CreateNode("videoLoseAlarmEnabled");
-            node2.Value = m_VideoLoseAlarmEnabled;
+            ProtocolNode videoLoseNode = node.CreateNode("videoLose");
+            ProtocolNode nodeConfiguration = videoLoseNode.CreateNode("videoId");
+            nodeConfiguration.Value = m_VideoId.ToString();
+            nodeConfiguration = videoLoseNode.CreateNode("videoLoseAlarmEnabled");
+            nodeConfiguration.Value = m_VideoLoseAlarmEnabled;
             foreach (KeyValuePair<int, int> kvp in m_VideoLoseAlarmOutput)
             {
-                ProtocolNode node3 = node1.CreateNode("videoLoseAlarmOutput");
-                ProtocolNode node4 = node3.CreateNode("alarmOutput");
+                ProtocolNode output = videoLoseNode.CreateNode("videoLoseAlarmOutput");
+                ProtocolNode outputChild = output.CreateNode("alarmOutput");
                 int pinNo = kvp.Key + 1;
-                node4.Value = pinNo.ToString();
-                node4 = node3.CreateNode("alarmState");
-                node4.Value = kvp.Value.ToString();
+                outputChild.Value = pinNo.ToString();
+                outputChild = output.CreateNode("alarmState");
+                outputChild.Value = kvp.Value.ToString();
             }
             return builder.GetXML();
         }
