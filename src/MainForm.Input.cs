@@ -16,7 +16,7 @@ namespace EncoderConfiguration
     public partial class MainForm : Form
     {
         #region 变量定义
-        private enum m_PropertyBagIdentifier
+        private enum PropertyBagIdentifier
         {
             /// <summary>
             /// 基本参数
@@ -92,7 +92,7 @@ namespace EncoderConfiguration
                 return base.GetHashCode();
             }
         }
-        private enum m_SelectIdentifier
+        private enum SelectIdentifier
         {
             Disable,
             Enable
@@ -250,10 +250,10 @@ namespace EncoderConfiguration
                 for (int i = 0; i < m_InOutPropertyBag.Input.Count; i++)
                 {
                     int id = i + 1;
-                    DIDevice did = m_Encoder.GetEncoderChildrenDevice<DIDevice>(id);
-                    if (did != null)
+                    DIDevice diDevice = m_Encoder.GetEncoderChildrenDevice<DIDevice>(id);
+                    if (diDevice != null)
                     {
-                        cbGpinId.Items.Add(new ComboBoxItem(id, id.ToString() + ": " + did.Name));
+                        cbGpinId.Items.Add(new ComboBoxItem(id, id.ToString() + ": " + diDevice.Name));
 
                     }
                     else
@@ -271,10 +271,10 @@ namespace EncoderConfiguration
                 for (int i = 0; i < m_AlarmPropertyBag.AlarmRecord.Count; i++)
                 {
                     int id = i + 1;
-                    CameraDevice da = m_Encoder.GetEncoderChildrenDevice<CameraDevice>(id);
-                    if (da != null)
+                    CameraDevice cameraDevice = m_Encoder.GetEncoderChildrenDevice<CameraDevice>(id);
+                    if (cameraDevice != null)
                     {
-                        cbVideoLoseVideoId.Items.Add(new ComboBoxItem(id, id.ToString() + ": " + da.Name));
+                        cbVideoLoseVideoId.Items.Add(new ComboBoxItem(id, id.ToString() + ": " + cameraDevice.Name));
                     }
                     else
                     {
@@ -298,7 +298,7 @@ namespace EncoderConfiguration
         }
 
         #region 摄像机报警记录实现
-        private void cbAlarmRecord_SelectedIndexChanged(object sender, EventArgs e)
+        private void cbAlarmPreRecordTime_SelectedIndexChanged(object sender, EventArgs e)
         {
             DataGridViewChangeWithComboBoxSelectedIndex(sender, alarmPreRecordTimeFields, dgvAlarmRecord);
         }

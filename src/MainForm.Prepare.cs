@@ -31,20 +31,20 @@ namespace EncoderConfiguration
             m_AlarmOutputDetail.Clear();
             for (int i = 0; i < m_AlarmPropertyBag.AlarmOutputActivatedTimes.Count; i++)
             {
-                int index = m_AlarmPropertyBag.AlarmOutputActivatedTimes[i].AlarmOutput;
-                DODevice doDevice = m_Encoder.GetEncoderChildrenDevice<DODevice>(index);
+                int alarmOutput = m_AlarmPropertyBag.AlarmOutputActivatedTimes[i].AlarmOutput;
+                DODevice doDevice = m_Encoder.GetEncoderChildrenDevice<DODevice>(alarmOutput);
                 string outputChannelName = string.Empty;
                 if (doDevice != null)
                 {
-                    outputChannelName = index.ToString() + ": " + doDevice.Name;
+                    outputChannelName = alarmOutput.ToString() + ": " + doDevice.Name;
                 }
                 else
                 {
-                    outputChannelName = index.ToString() + Translation.NoConfig;                    
+                    outputChannelName = alarmOutput.ToString() + Translation.NoConfig;                    
                 }
                 object[] values = new object[] { outputChannelName, m_AlarmPropertyBag.AlarmOutputActivatedTimes[i].ActivatedTimes, m_AlarmPropertyBag.AlarmOutputActivatedTimes[i].AlarmOutputTime };
                 dgvAlarmOutputActivatedTimes.Rows.Add(values);
-                m_AlarmOutputDetail[index] = m_AlarmPropertyBag.AlarmOutputActivatedTimes[i].AlarmOutputTime;
+                m_AlarmOutputDetail[alarmOutput] = m_AlarmPropertyBag.AlarmOutputActivatedTimes[i].AlarmOutputTime;
             }
             dgvAlarmOutputActivatedTimes.RowTemplate.Height = 21;
             dgvAlarmOutputActivatedTimes.AllowUserToAddRows = false;
@@ -248,14 +248,12 @@ namespace EncoderConfiguration
                 object comboBoxSelectedItemValue = new object();
                 if (typeof(int) == typeof(T))
                 {
-                    int defaultValue = 0;
-                    comboBoxSelectedItemValue = defaultValue;
+                    comboBoxSelectedItemValue = 0;
                     return (T)comboBoxSelectedItemValue;
                 }
                 else if (typeof(string) == typeof(T))
                 {
-                    string defaultValue = string.Empty;
-                    comboBoxSelectedItemValue = defaultValue;
+                    comboBoxSelectedItemValue = string.Empty;
                     return (T)comboBoxSelectedItemValue;
                 }                
                 return (T)comboBoxSelectedItemValue;

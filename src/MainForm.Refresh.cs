@@ -667,7 +667,7 @@ namespace EncoderConfiguration
         {
             FillAlarmPreRecordTimeFields( alarmPreRecordTimeFields );
             BandComboBoxWithFields( cbAlarmPreRecordTime, alarmPreRecordTimeFields );
-            BandComboBoxWithDataGridViewColumn( cbAlarmPreRecordTime, alarmPreRecordTimeFields, cbAlarmRecord_SelectedIndexChanged, dgvAlarmRecord, alarmPreRecordTimeColumnName );
+            BandComboBoxWithDataGridViewColumn( cbAlarmPreRecordTime, alarmPreRecordTimeFields, cbAlarmPreRecordTime_SelectedIndexChanged, dgvAlarmRecord, alarmPreRecordTimeColumnName );
         }
         #endregion
     }

@@ -72,17 +72,17 @@ namespace EncoderConfiguration
 
         private void lvFileList_Click(object sender, EventArgs e)
         {
-            IList<String> tempList = new List<String>();
+            IList<String> selectedPaths = new List<String>();
             for (int index = 0; index < lvFileList.SelectedItems.Count; index++)
             {
-                string fileList = tvDirectoryList.SelectedNode.FullPath + "/" + lvFileList.SelectedItems[index].Text;
-                if (tempList.IndexOf(fileList) < 0)
+                string selectedPath = tvDirectoryList.SelectedNode.FullPath + "/" + lvFileList.SelectedItems[index].Text;
+                if (selectedPaths.IndexOf(selectedPath) < 0)
                 {
-                    tempList.Add(fileList);
+                    selectedPaths.Add(selectedPath);
                 }
             }
             tbFileForUpdating.Text = String.Empty;
-            foreach (string filePath in tempList)
+            foreach (string filePath in selectedPaths)
             {
                 if (tbFileForUpdating.Text == String.Empty)
                 {
