@@ -512,7 +512,7 @@ namespace EncoderConfiguration
                         dgv.Rows[e.RowIndex].ErrorText = string.Empty;
                         int result = 0;
                         if (!int.TryParse(e.FormattedValue.ToString(), out result)
-                            || result == 0)
+                            || result <= 0)
                         {
                             // 取消编辑器中当前修改掉的值
                             dgv.CancelEdit();
@@ -600,7 +600,7 @@ namespace EncoderConfiguration
 
         public static bool IsInt(string value)
         {
-            return value.Trim() == string.Empty ? false : Regex.IsMatch(value, @"^[+-]?\d*$");
+            return value.Trim() == string.Empty ? false : Regex.IsMatch(value, @"^[+-]?\d+$");
         }
         private bool IsPeriod(string period)
         {
@@ -619,12 +619,12 @@ namespace EncoderConfiguration
                 return false;
             }
 
-            if (startMin < 0 || startMin > 60)
+            if (startMin < 0 || startMin > 59)
             {
                 return false;
             }
 
-            if (endMin < 0 || endMin > 60)
+            if (endMin < 0 || endMin > 59)
             {
                 return false;
             }

@@ -107,13 +107,13 @@ namespace EncoderConfiguration.Tests
         }
 
         [Fact]
-        public void BadIpAddressAndDeployTimeAreRefusedWithTheirMessage()
+        public void BadIpAddressRecordTimeAndDeployTimeAreRefusedWithTheirMessage()
         {
             Configure("1001", delegate(MainForm form)
             {
                 TextBox ip = Ui.Get<TextBox>(form, "tbIpAddress");
                 ErrorProvider errors = Ui.Get<ErrorProvider>(form, "errorProvider");
-                foreach (string[] bad in new[] { new[] { "1.2.3", Translation.ErrorInIPLength }, new[] { "1.2.3.4.5", Translation.ErrorInIPConstructor }, new[] { "10.0.300.1", Translation.ErrorInIPIntRange }, new[] { "10-0-0-100", Translation.ErrorInIPSeparator } })
+                foreach (string[] bad in new[] { new[] { "1.2.3", Translation.ErrorInIPLength }, new[] { "1.2.3.4.5", Translation.ErrorInIPConstructor }, new[] { "10.0.300.1", Translation.ErrorInIPIntRange }, new[] { "10-0-0-100", Translation.ErrorInIPSeparator }, new[] { "10.0.0.+", Translation.ErrorInIPConstructor } })
                 {
                     ip.Text = bad[0];
                     form.ValidateChildren();
@@ -124,7 +124,7 @@ namespace EncoderConfiguration.Tests
                 Assert.Equal(string.Empty, errors.GetError(ip));
 
                 DataGridView grid = Ui.Get<DataGridView>(form, "dgvAlarmOutputActivatedTimes");
-                foreach (string[] deploy in new[] { new[] { "0800-18000", Translation.ErrorInDeployTimeLength }, new[] { "0800+1800", Translation.ErrorInDeployTimeSeparator }, new[] { "1800-0800", Translation.ErrorInDeployTimePeriod }, new[] { "08x0-1800", Translation.ErrorInDeployTimeBeginMin }, new[] { "0800-1830", string.Empty } })
+                foreach (string[] deploy in new[] { new[] { "0800-18000", Translation.ErrorInDeployTimeLength }, new[] { "0800+1800", Translation.ErrorInDeployTimeSeparator }, new[] { "1800-0800", Translation.ErrorInDeployTimePeriod }, new[] { "08x0-1800", Translation.ErrorInDeployTimeBeginMin }, new[] { "0800-1860", Translation.ErrorInDeployTimePeriod }, new[] { "0800-1830", string.Empty } })
                 {
                     DataGridViewCellValidatingEventArgs e = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs),
                         BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { 1, 0, deploy[0] }, null);
@@ -132,6 +132,12 @@ namespace EncoderConfiguration.Tests
                     Assert.Equal(deploy[1], grid.Rows[0].ErrorText);
                     Assert.Equal(deploy[1] != string.Empty, e.Cancel);
                 }
+
+                DataGridView records = Ui.Get<DataGridView>(form, "dgvAlarmRecord");
+                DataGridViewCellValidatingEventArgs negative = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs),
+                    BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { 2, 1, "-5" }, null);
+                Ui.Call(form, "dgvAlarmRecord_CellValidating", records, negative);
+                Assert.Equal(Translation.IntBiggerThanZero, records.Rows[1].ErrorText);
             });
         }
 
