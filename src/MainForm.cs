@@ -263,6 +263,9 @@ namespace EncoderConfiguration
                 WaitingForm.Instance.AddStepInfo(new StepInfo(StepState.Info, Translation.SetBasicInfo, Translation.Operating));
                 WaitingForm.Instance.ShowDetails = true;
                 WaitingForm.Instance.ShowDialog();
+
+                // OK closes only the run that it started, not a later Apply after a failed or cancelled step
+                m_IsClose = false;
             }
             catch (Exception ex)
             {

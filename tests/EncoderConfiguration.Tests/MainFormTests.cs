@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using TORTAVIA.NetView.AddIn;
 using TORTAVIA.NetView.Server;
 using Xunit;
 
@@ -79,6 +80,37 @@ namespace EncoderConfiguration.Tests
             Assert.Equal("0700-1900", alarm.Elements("alarmOutputActivatedTimes").ElementAt(1).Element("activatedTimes").Value);
             Assert.Contains(NetViewServer.Instance.GetEncoder("1002").Element("GpinAlarm").Descendants("alarmOutput"), e => e.Value == "2");
             Assert.Equal("10.0.0.1", Stored("1002", "IpInfo", "gateway"));
+        }
+
+        [Fact]
+        public void ApplyAfterAFailedOkKeepsTheWindowOpen()
+        {
+            XElement ipInfo = NetViewServer.Instance.GetEncoder("1002").Element("IpInfo");
+            DialogResult result = DialogResult.None;
+            Timer closeFailedRun = new Timer();
+            closeFailedRun.Interval = 50;
+            closeFailedRun.Tick += delegate
+            {
+                if (WaitingForm.Instance.Visible && WaitingForm.Instance.Completed)
+                {
+                    ((Button)WaitingForm.Instance.Controls[1]).PerformClick();
+                }
+            };
+            Configure("1002", delegate(MainForm form)
+            {
+                // the encoder refuses OK's last step, then takes the next Apply
+                ipInfo.Name = "Refused";
+                closeFailedRun.Start();
+                Ui.Get<Button>(form, "btnOk").PerformClick();
+                closeFailedRun.Stop();
+                ipInfo.Name = "IpInfo";
+                Ui.Get<TextBox>(form, "tbPUName").Text = "Lobby east";
+                Ui.Get<Button>(form, "btnApply").PerformClick();
+                result = form.DialogResult;
+            });
+            closeFailedRun.Dispose();
+            Assert.Equal(DialogResult.None, result);
+            Assert.Equal("Lobby east", Stored("1002", "BasicInfo", "puName"));
         }
 
         [Fact]
