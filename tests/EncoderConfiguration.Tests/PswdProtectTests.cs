@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using TORTAVIA.NetView.Module;
 using Xunit;
 
@@ -28,6 +29,22 @@ namespace EncoderConfiguration.Tests
             Assert.Equal(7, again.MaxPswdInputCount);
             Assert.Equal(48, again.LockTime);
             Assert.Empty(Ui.Messages);
+        }
+
+        [Fact]
+        public void FailedSaveKeepsTheDialogOpen()
+        {
+            ModuleManager.Instance.Context.User = new User("operator");
+            DialogResult afterOk = DialogResult.None;
+            Ui.RunAndUse<PswdProtectForm>(new PswdProtectCommand(), delegate(PswdProtectForm form)
+            {
+                // the server no longer knows the user when OK is pressed
+                ModuleManager.Instance.Context.User = new User("nobody");
+                Ui.Get<Button>(form, "btnOk").PerformClick();
+                afterOk = form.DialogResult;
+            });
+            Assert.Equal(DialogResult.None, afterOk);
+            Assert.Equal(new[] { "Unknown user" }, Ui.Messages);
         }
 
         [Fact]
