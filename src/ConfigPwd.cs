@@ -14,6 +14,7 @@ namespace EncoderConfiguration
         {     
             ModifyPwd modifyPwd = new ModifyPwd();
             modifyPwd.ShowDialog();
+            modifyPwd.Dispose();
         }
 
     }

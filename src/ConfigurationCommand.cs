@@ -96,6 +96,7 @@ namespace EncoderConfiguration
                         if (m_MainForm != null)
                         {
                             m_MainForm.ShowDialog();
+                            m_MainForm.Dispose();
                         }
                     }
                     catch(Exception ex)

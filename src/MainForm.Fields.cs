@@ -400,6 +400,7 @@ namespace EncoderConfiguration
             {
                 components.Dispose();
             }
+            ResourceService.LanguageChanged -= LanguageChanged;
             base.Dispose(disposing);
         }
     }

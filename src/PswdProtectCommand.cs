@@ -16,6 +16,7 @@ namespace EncoderConfiguration
             if (pswdProtectForm != null)
             {
                 pswdProtectForm.ShowDialog();
+                pswdProtectForm.Dispose();
             }
         }
     }

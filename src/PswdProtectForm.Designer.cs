@@ -10,6 +10,7 @@ namespace EncoderConfiguration
             {
                 components.Dispose();
             }
+            ICSharpCode.Core.ResourceService.LanguageChanged -= new System.EventHandler(this.LanguageChanged);
             base.Dispose(disposing);
         }
 

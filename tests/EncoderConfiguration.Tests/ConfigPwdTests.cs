@@ -13,11 +13,11 @@ namespace EncoderConfiguration.Tests
         [Fact]
         public void ShowsTheWorkstationsModifyPasswordDialog()
         {
-            bool shown = false;
+            ModifyPwd shown = null;
             ConfigPwd command = new ConfigPwd();
             command.Owner = Ui.DeviceList(Ui.Encoder("1001"));
-            Ui.RunAndUse<ModifyPwd>(command, delegate(ModifyPwd form) { shown = true; });
-            Assert.True(shown);
+            Ui.RunAndUse<ModifyPwd>(command, delegate(ModifyPwd form) { shown = form; });
+            Assert.True(Ui.Released(shown));
         }
     }
 }

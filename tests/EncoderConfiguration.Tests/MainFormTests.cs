@@ -31,8 +31,10 @@ namespace EncoderConfiguration.Tests
         [Fact]
         public void OpensWithTheValuesReadOnEveryTab()
         {
+            MainForm shown = null;
             Configure("1001", delegate(MainForm form)
             {
+                shown = form;
                 Assert.Equal("Gate encoder", Ui.Get<TextBox>(form, "tbPUName").Text);
                 Assert.Equal("192.168.1.101", Ui.Get<TextBox>(form, "tbIpAddress").Text);
                 Assert.Equal(8002m, Ui.Get<NumericUpDown>(form, "nudHeartBeatServerPort").Value);
@@ -52,6 +54,7 @@ namespace EncoderConfiguration.Tests
                 Assert.True(Ui.Get<CheckBox>(form, "checkBoxVideoLoseDO4").Checked);
                 Assert.Equal("4" + Translation.NoConfig, Ui.Get<CheckBox>(form, "checkBoxGpinAlarmRecord4").Text);
             });
+            Assert.True(Ui.Released(shown));
         }
 
         [Fact]

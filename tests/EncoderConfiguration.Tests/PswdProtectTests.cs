@@ -32,12 +32,14 @@ namespace EncoderConfiguration.Tests
         }
 
         [Fact]
-        public void FailedSaveKeepsTheDialogOpen()
+        public void FailedSaveKeepsTheDialogOpenAndClosingReleasesIt()
         {
             ModuleManager.Instance.Context.User = new User("operator");
+            PswdProtectForm shown = null;
             DialogResult afterOk = DialogResult.None;
             Ui.RunAndUse<PswdProtectForm>(new PswdProtectCommand(), delegate(PswdProtectForm form)
             {
+                shown = form;
                 // the server no longer knows the user when OK is pressed
                 ModuleManager.Instance.Context.User = new User("nobody");
                 Ui.Get<Button>(form, "btnOk").PerformClick();
@@ -45,6 +47,7 @@ namespace EncoderConfiguration.Tests
             });
             Assert.Equal(DialogResult.None, afterOk);
             Assert.Equal(new[] { "Unknown user" }, Ui.Messages);
+            Assert.True(Ui.Released(shown));
         }
 
         [Fact]

@@ -77,6 +77,15 @@ namespace EncoderConfiguration.Tests
             return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
+        /// <summary>
+        /// The window is disposed, and no longer answers the workstation's language changes.
+        /// </summary>
+        public static bool Released(Form form)
+        {
+            Delegate languageChanged = (Delegate)typeof(ResourceService).GetField("LanguageChanged", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            return form.IsDisposed && (languageChanged == null || !languageChanged.GetInvocationList().Any(handler => handler.Target == form));
+        }
+
         public static void Call(object owner, string method, params object[] args)
         {
             owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
